@@ -11,7 +11,7 @@ namespace NetSpec
 
 		public static void ShouldEqual(this object o, object expected)
 		{
-			Assert.AreEqual(o, expected);
+			Assert.AreEqual(expected, o);
 		}
 
 		public static void ShouldNotBe(this object o, object notExpected)
@@ -26,7 +26,7 @@ namespace NetSpec
 
 		public static void ShouldBeSameAs(this object o, object expected)
 		{
-			Assert.AreSame(o, expected);
+			Assert.AreSame(expected, o);
 		}
 
 		public static void ShouldNotBeSameAs(this object o, object notExpected)

@@ -1,3 +1,6 @@
+using System;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+
 namespace NetSpec
 {
 	public class Call
@@ -12,6 +15,19 @@ namespace NetSpec
 		private Call(VoidCodeBlock block)
 		{
 			_block = block;
+		}
+
+		public void ShouldThrow<TException>() where TException : Exception
+		{
+			try
+			{
+				_block();
+			}
+			catch (TException)
+			{
+				return;
+			}
+			throw new AssertFailedException(String.Format("Expected exception of type <{0}> but none was thrown", typeof(TException)));
 		}
 
 		public delegate void VoidCodeBlock();
