@@ -36,7 +36,7 @@ namespace DeepCloningSample {
 
       [TestMethod]
       public void Should_clone_nullable_types() {
-         decimal? deci = (decimal?)1.2m;
+         decimal? deci = 1.2m;
          decimal? cClone = deci.Clone();
          cClone.ShouldEqual(deci);
          cClone.ShouldNotBeSameAs(deci);
